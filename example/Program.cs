@@ -40,12 +40,12 @@ public static class Program
         Console.WriteLine("Sheet: " + lFiche.transform.Find("BgLeft/Title").GetComponent<Text>().text);
         Transform lDescription = lFiche.transform.Find("RightPart/Description");
         Console.WriteLine("  " + lDescription.Find("Title").GetComponent<Text>().text + ": " + Shown(lDescription, lDescription.Find("Content").GetComponent<Text>().text));
-        foreach (string lInfo in new string[] { "Duration", "Distance", "Difficulty", "Markup", "TripType", "Elevation" })
+        foreach (string lInfo in Scene.InfoLines)
         {
             Transform lLine = lFiche.transform.Find("BgLeft/VerticalLayout/" + lInfo);
             Console.WriteLine("  " + lInfo + ": " + Shown(lLine, lLine.GetComponentInChildren<Text>().text));
         }
-        foreach (string lQrCode in new string[] { "PDF", "GPX" })
+        foreach (string lQrCode in Scene.QrCodeBlocks)
             Console.WriteLine("  " + lQrCode + " QR code: " + Shown(lFiche.transform.Find("BgLeft/VerticalLayout/" + lQrCode), "shown"));
         Console.WriteLine("  Map object: " + (lFiche.CurrentData.MapObject.GameObject.activeSelf ? "shown" : "hidden") + "\n");
     }

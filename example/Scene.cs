@@ -5,6 +5,9 @@ using UnityEngine.UI;
 // What the Unity scene and the two menu prefabs would hold, and the frames that Unity would tick.
 public static class Scene
 {
+    public static readonly string[] InfoLines = { "Duration", "Distance", "Difficulty", "Markup", "TripType", "Elevation" };
+    public static readonly string[] QrCodeBlocks = { "PDF", "GPX" };
+
     public static BaseApplication Build(string pContentPath)
     {
         GameObject lCanvas = new GameObject("MainCanvas", typeof(Canvas), typeof(Image));
@@ -24,9 +27,9 @@ public static class Scene
         Child(lDescription, "Dot", typeof(Image));
         Child(lDescription, "Content", typeof(Text));
         GameObject lLayout = Child(lLeft, "VerticalLayout");
-        foreach (string lInfo in new string[] { "Duration", "Distance", "Difficulty", "Markup", "TripType", "Elevation" })
+        foreach (string lInfo in InfoLines)
             Child(Child(lLayout, lInfo, typeof(Image)), "Text", typeof(Text));
-        foreach (string lQrCode in new string[] { "PDF", "GPX" })
+        foreach (string lQrCode in QrCodeBlocks)
         {
             GameObject lBlock = Child(lLayout, lQrCode);
             Child(lBlock, "Icon", typeof(Image));
