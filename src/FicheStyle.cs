@@ -63,8 +63,8 @@ public class VertikeasyRandoFicheData : InfosEnum
 
     public static VertikeasyRandoFicheData DescriptionTrack = new VertikeasyRandoFicheData("description", InfosType.String, "Description du parcours");
     public static VertikeasyRandoFicheData Markup = new VertikeasyRandoFicheData("balisage", InfosType.Node, "Noeud contenant les information de balisage");
-    public static VertikeasyRandoFicheData MarkupTitle = new VertikeasyRandoFicheData("title", InfosType.String, "Nom du balisage (ex : Jaune, Vert, Bleu n°5, Papillon)");
-    public static VertikeasyRandoFicheData MarkupColor = new VertikeasyRandoFicheData("color", InfosType.String, "Couleur de balisage. Il s'agit d'un mot clé qui permet de récupérer une icône ou de créé l'icone à la volée.");
+    public static VertikeasyRandoFicheData MarkupTitle = new VertikeasyRandoFicheData("title", InfosType.String, "Nom du balisage (ex : Jaune, Vert, Bleu n°5, Papillon)", Markup);
+    public static VertikeasyRandoFicheData MarkupColor = new VertikeasyRandoFicheData("color", InfosType.String, "Couleur de balisage. Il s'agit d'un mot clé qui permet de récupérer une icône ou de créé l'icone à la volée.", Markup);
     public static VertikeasyRandoFicheData Images = new VertikeasyRandoFicheData("images", InfosType.ImageArray, "Urls des images");
     public static VertikeasyRandoFicheData Departure = new VertikeasyRandoFicheData("departure", InfosType.String, "Texte du bloc \"Lieu de départ\", descriptif d'accès au lieu de départ de la randonnée");
     public static VertikeasyRandoFicheData City = new VertikeasyRandoFicheData("city", InfosType.String, "Commune de départ");

@@ -114,6 +114,8 @@ public class Tests
         Assert.Equal(new Color(1, 0x8F / 255f, 0, 1), lFiche.transform.Find("RightPart/Description/Dot").GetComponent<Image>().color);
         Assert.Equal(new[] { "2h30", "8.5 km", "Facile", "Jaune", "boucle", "320" },
             new[] { "Duration", "Distance", "Difficulty", "Markup", "TripType", "Elevation" }.Select(lLine => Text(lLayout, lLine)));
+        Assert.Equal(new[] { "Facile", "Jaune", "jaune" }, new[] { VertikeasyRandoFicheData.DifficultyTitle, VertikeasyRandoFicheData.MarkupTitle, VertikeasyRandoFicheData.MarkupColor }
+            .Select(lKey => lFiche.CurrentData.ContentNode[lKey.Parent.Value][lKey.Value].Value));
         Assert.Equal(new Rect(0.425f, 0.430f, 0.5f, 0.25f), lApp.MainCamera.rect);
         Assert.Equal(new Vector3(120, 44, -14.5f), lApp.MainCamera.transform.position);
         Assert.True(lFiche.CurrentData.MapObject.GameObject.activeSelf);
