@@ -83,9 +83,9 @@ public class VertikeasyRandoFiche : MonoBehaviour, IMenu<VertikeasyRandoFicheSty
         }
     }
 
-    void SetBloc(string pTitle, string lGoPath, VertikeasyRandoFicheData data, bool pIsSimpleText=false)
+    void SetBloc(string pTitle, string pGoPath, VertikeasyRandoFicheData data, bool pIsSimpleText=false)
     {
-        VertikeasyBloc lComponent = transform.Find(lGoPath).GetComponent<VertikeasyBloc>();
+        VertikeasyBloc lComponent = transform.Find(pGoPath).GetComponent<VertikeasyBloc>();
         SimpleJSON.JSONNode lNode = CurrentData.ContentNode[data.Value];
 
         if(lNode!=null)
@@ -120,11 +120,11 @@ public class VertikeasyRandoFiche : MonoBehaviour, IMenu<VertikeasyRandoFicheSty
 
     void SetQrCode(string refPath, VertikeasyRandoFicheStyle icon, VertikeasyRandoFicheData data)
     {
-        Transform lPdf = transform.Find(refPath);
-        lPdf.Find("Icon").GetComponent<Image>().sprite = mCurrentStyle.GetSprite(icon);
+        Transform lTrGrp = transform.Find(refPath);
+        lTrGrp.Find("Icon").GetComponent<Image>().sprite = mCurrentStyle.GetSprite(icon);
 
-        Image lQrCode = lPdf.Find("QRCode").GetComponent<Image>();
-        Image lQrCodeBg = lPdf.Find("QRCode_Bg").GetComponent<Image>();
+        Image lQrCode = lTrGrp.Find("QRCode").GetComponent<Image>();
+        Image lQrCodeBg = lTrGrp.Find("QRCode_Bg").GetComponent<Image>();
         lQrCodeBg.sprite = mCurrentStyle.GetSprite(VertikeasyRandoFicheStyle.QrBackgroundIcon);
         lQrCodeBg.color = mCurrentStyle.GetColor(VertikeasyRandoFicheStyle.QrBackground);
 
@@ -132,10 +132,10 @@ public class VertikeasyRandoFiche : MonoBehaviour, IMenu<VertikeasyRandoFicheSty
         {
             string lStringData = CurrentData.ContentNode[data.Value];
             lQrCode.sprite = Utils.StringToQRCode(lStringData, mCurrentStyle.GetColor(VertikeasyRandoFicheStyle.QrBackground), mCurrentStyle.GetColor(VertikeasyRandoFicheStyle.QrForeground), 512);
-            lPdf.gameObject.SetActive(true);
+            lTrGrp.gameObject.SetActive(true);
         }else
         {
-            lPdf.gameObject.SetActive(false);
+            lTrGrp.gameObject.SetActive(false);
         }
     }
 
