@@ -146,13 +146,13 @@ public class VertikeasyRandoFiche : MonoBehaviour, IMenu<VertikeasyRandoFicheSty
         UIAnim_GoToPosition lAnimation = new UIAnim_GoToPosition(0.2f, RectTr, lOriginPosition, InterpolationType.Lerp, 0f);
         yield return lAnimation.DoAnimation();
 
-        BaseApplication.GetInstance().MainCanvas.GetComponent<Image>().color = new UnityEngine.Color(1, 1, 1, 0.01f);
+        BaseApplication.GetInstance().MainCanvas.GetComponent<Image>().color = new Color(1, 1, 1, 0.01f);
     }
 
     public IEnumerator OnClose()
     {
         StopAllCoroutines();
-        BaseApplication.GetInstance().MainCanvas.GetComponent<Image>().color = new UnityEngine.Color(1, 1, 1, 1);
+        BaseApplication.GetInstance().MainCanvas.GetComponent<Image>().color = Color.white;
 
 
         UIAnim_GoToPosition lAnimation = new UIAnim_GoToPosition(0.2f, RectTr, RectTr.anchoredPosition3D + new Vector3(Screen.width, 0,0), InterpolationType.Lerp, 0f);

@@ -80,6 +80,7 @@ namespace UnityEngine
         public float g;
         public float b;
         public float a;
+        public static readonly Color white = new Color(1, 1, 1, 1);
 
         public Color(float pR, float pG, float pB, float pA)
         {
