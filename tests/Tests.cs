@@ -13,8 +13,6 @@ using ZXing.QrCode;
 // One class: the engine stand-in's state is static, so these tests must not run in parallel.
 public class Tests
 {
-    static readonly Color mWhite = new Color(1, 1, 1, 1);
-
     static BaseApplication Start()
     {
         BaseApplication lApp = Scene.Build(Path.Combine(AppContext.BaseDirectory, "content.json"));
@@ -86,8 +84,8 @@ public class Tests
         Assert.Equal(Vector3.one, lItem.localScale);
         Image lIcon = lItem.Find("Icon").GetComponent<Image>();
         Assert.Equal(8, lIcon.sprite.texture.width);
-        Assert.Equal(mWhite, lIcon.color);
-        Assert.Equal(mWhite, lItem.Find("Icon/Label").GetComponent<Text>().color);
+        Assert.Equal(Color.white, lIcon.color);
+        Assert.Equal(Color.white, lItem.Find("Icon/Label").GetComponent<Text>().color);
         Assert.Equal(new Color(0x2E / 255f, 0x7D / 255f, 0x32 / 255f, 1), lItem.GetComponent<Image>().color);
 
         lApp.BreadcrumbBar.GetChild(0).GetComponent<Button>().onClick.Invoke();
@@ -135,7 +133,7 @@ public class Tests
         Assert.Equal(new Color(1, 1, 1, 0.01f), lApp.MainCanvas.GetComponent<Image>().color);
 
         lApp.MenuMgr.NavigateTo("home/crete");
-        Assert.Equal(mWhite, lApp.MainCanvas.GetComponent<Image>().color);
+        Assert.Equal(Color.white, lApp.MainCanvas.GetComponent<Image>().color);
         Engine.Tick(0.1f);
         Assert.InRange(lFiche.RectTr.anchoredPosition3D.x, 1, 1919);
         Scene.Wait(1);
